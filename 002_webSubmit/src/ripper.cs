@@ -100,7 +100,7 @@ namespace webSubmit
         protected void chkDuplicates()
         {
             urlManip uM = new urlManip();
-            for (int i = 0; i < chklstDirs.Items.Count-1; i++)
+            for (int i = 0; i < chklstDirs.Items.Count; i++)
             {
                 foreach (directory d in dirs)
                 {
@@ -316,6 +316,7 @@ namespace webSubmit
                                 if (!chkPglistSearch(url))
                                 {
                                     lstPages.Items.Add(url);
+                                    tlsTotPages.Text = (Convert.ToInt32(tlsTotPages.Text) + 1).ToString();
                                 }
                             }
                         }
@@ -352,14 +353,13 @@ namespace webSubmit
         {
             tlsUrl.Text = e.Url.ToString();
 
-            // The harvest runs before the validation check, and its own call chain issues the next
-            // navigation.
+            // The harvest's own call chain issues the next navigation; when it ends the pass, that is
+            // the first candidate, judged when it completes, not this page.
             if (Ripping == true)
             {
                 tlsRip_Click(this, new EventArgs());
             }
-
-            if (validating == true)
+            else if (validating == true)
             {
                 if (!testMeta())
                 {

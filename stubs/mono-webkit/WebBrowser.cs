@@ -55,6 +55,7 @@ namespace Mono.WebKit
         void Open(string url)
         {
             int load = ++loads;
+            url = new Uri(url).AbsoluteUri;
             if (LoadStarted != null) LoadStarted(this, new LoadStartedEventArgs(url, ""));
             ThreadPool.QueueUserWorkItem(delegate
             {
@@ -64,16 +65,16 @@ namespace Mono.WebKit
                     html.LoadHtml(new WebClient { Encoding = Encoding.UTF8 }.DownloadString(url));
                 }
                 catch { }
-                Node page = new Node(html.DocumentNode, null, new Uri(url).AbsoluteUri);
+                Node page = new Node(html.DocumentNode, null, url);
                 ui.Post(delegate
                 {
                     if (load != loads) return;
                     document = page;
                     try
                     {
-                        if (LoadCommited != null) LoadCommited(this, new LoadCommitedEventArgs(page.Url));
+                        if (LoadCommited != null) LoadCommited(this, new LoadCommitedEventArgs(url));
                         if (ProgressChanged != null) ProgressChanged(this, new ProgressChangedEventArgs(1, 1));
-                        if (LoadFinished != null) LoadFinished(this, new LoadFinishedEventArgs(page.Url));
+                        if (LoadFinished != null) LoadFinished(this, new LoadFinishedEventArgs(url));
                     }
                     catch (System.Exception error)
                     {

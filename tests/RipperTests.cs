@@ -79,11 +79,11 @@ public class RipperTests
                 ToolStripProgressBar progress = Ui.Field<ToolStripProgressBar>(form, "tlsProgressbar1");
                 Assert.True(progress.Visible && progress.Value == progress.Maximum);
                 Go(form, site.Url("127.0.0.1", "/two.html"), "Two");
-                int hits = site.Hits.Count;
+                int hits = site.Hits;
                 Go(form, "", "Two");
                 Thread.Sleep(500);
                 Application.DoEvents();
-                Assert.Equal(hits, site.Hits.Count);
+                Assert.Equal(hits, site.Hits);
                 Assert.Equal(site.Url("127.0.0.1", "/two.html"), Ui.Field<WebBrowser>(form, "webBrowser1").Url.ToString());
             }
         });
@@ -104,9 +104,9 @@ public class RipperTests
                 Go(form, site.Url("127.0.0.1", "/two.html"), "Two");
                 Ui.Click(form, "tlsBack");
                 Ui.WaitFor(() => Title(form) == "One");
-                int hits = site.Hits.Count;
+                int hits = site.Hits;
                 Ui.Click(form, "tlsRefresh");
-                Ui.WaitFor(() => Title(form) == "One" && site.Hits.Count == hits + 1);
+                Ui.WaitFor(() => Title(form) == "One" && site.Hits == hits + 1);
                 Ui.Field<ToolStripTextBox>(form, "tlsUrl").Text = site.Url("127.0.0.1", "/slow");
                 Ui.Click(form, "tlsGo");
                 Ui.Click(form, "tlsStop");

@@ -86,7 +86,8 @@ class Site : IDisposable
     readonly HttpListener listener = new HttpListener();
     public readonly int Port;
     public readonly Dictionary<string, string> Pages = new Dictionary<string, string>();
-    public readonly ConcurrentQueue<string> Hits = new ConcurrentQueue<string>();
+    /// <summary>Requests answered so far.</summary>
+    public int Hits;
 
     public Site()
     {
@@ -110,7 +111,7 @@ class Site : IDisposable
         HttpListenerContext context = listener.EndGetContext(result);
         listener.BeginGetContext(Answer, null);
         string key = context.Request.Url.Host + context.Request.Url.AbsolutePath;
-        Hits.Enqueue(key);
+        Interlocked.Increment(ref Hits);
         if (key.EndsWith("slow")) Thread.Sleep(2000);
         string page;
         if (!Pages.TryGetValue(key, out page)) context.Response.StatusCode = 404;

@@ -21,7 +21,7 @@ namespace Mono.WebKit
 {
     public class WebBrowser : IWebBrowser, INavigation
     {
-        static NotSupportedException None { get { return new NotSupportedException("not in this stand-in engine"); } }
+        internal static NotSupportedException None { get { return new NotSupportedException("not in this stand-in engine"); } }
 
         SynchronizationContext ui;
         Node document;
@@ -131,7 +131,7 @@ namespace Mono.WebKit
     /// </summary>
     class Node : IDocument, IElement
     {
-        static NotSupportedException None { get { return new NotSupportedException("not in this stand-in engine"); } }
+        static NotSupportedException None { get { return WebBrowser.None; } }
 
         readonly HtmlNode node;
         readonly Node owner;

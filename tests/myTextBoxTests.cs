@@ -20,16 +20,17 @@ public class myTextBoxTests
     }
 
     [Theory]
-    [InlineData(ucValidate.Alphabetic, "10011")]
-    [InlineData(ucValidate.Numeric, "01111")]
-    [InlineData(ucValidate.Normal, "11111")]
+    [InlineData(ucValidate.Alphabetic, "1001100010")]
+    [InlineData(ucValidate.Numeric, "0111101001")]
+    [InlineData(ucValidate.Normal, "1111111111")]
     public void Each_mode_types_only_its_keys(ucValidate mode, string typed)
     {
         Ui.Run(() =>
         {
             using (Box box = new Box { _validate = mode })
             {
-                Assert.Equal(typed, box.Typed(Keys.A, Keys.D1, Keys.OemPeriod, Keys.Space, Keys.Back));
+                Assert.Equal(typed, box.Typed(Keys.A, Keys.D1, Keys.OemPeriod, Keys.Space, Keys.Back,
+                    Keys.Shift | Keys.D1, Keys.NumPad1, Keys.Shift | Keys.OemPeriod, Keys.OemQuotes, Keys.Decimal));
             }
         });
     }

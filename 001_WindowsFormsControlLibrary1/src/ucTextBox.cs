@@ -69,9 +69,18 @@ namespace WindowsFormsControlLibrary1
                 if (_validate == ucValidate.Alphabetic)
                 {
                     // Letter key codes in Keys equal the uppercase character codes (Keys.A is 65,
-                    // 'A'), so letter keys match the alphabet. KeyData also carries modifier bits,
-                    // so a letter held with Shift or Ctrl casts to a different character.
-                    result = isAlpha((char)e.KeyData);
+                    // 'A'), so letter keys match the alphabet; the cast drops KeyData's modifier
+                    // bits, so a letter held with Shift matches too. The apostrophe key
+                    // (Keys.OemQuotes) is mapped by hand, and codes above Keys.Z, such as the
+                    // keypad's, are no letters.
+                    if (e.KeyData == Keys.OemQuotes)
+                    {
+                        result = isAlpha('\'');
+                    }
+                    else
+                    {
+                        result = e.KeyCode <= Keys.Z && isAlpha((char)e.KeyData);
+                    }
                     if (!result)
                     {
                         e.SuppressKeyPress = true;
@@ -83,17 +92,24 @@ namespace WindowsFormsControlLibrary1
                 }
                 else if (_validate == ucValidate.Numeric)
                 {
-                    // 190 is the key code of Keys.OemPeriod. Casting it to char does not give '.',
-                    // so it is mapped to '.' here by hand.
-                    if (e.KeyValue == 190)
+                    // Keys.OemPeriod, the keypad's Keys.Decimal and its digits NumPad0 to NumPad9 do
+                    // not cast to '.' or '0' to '9', so they are mapped here by hand. KeyData is
+                    // compared whole, so these keys held with Shift do not match.
+                    if (e.KeyData == Keys.OemPeriod || e.KeyData == Keys.Decimal)
                     {
                         result = isNumeric('.');
+                    }
+                    else if (e.KeyData >= Keys.NumPad0 && e.KeyData <= Keys.NumPad9)
+                    {
+                        result = isNumeric((char)('0' + (e.KeyData - Keys.NumPad0)));
                     }
                     else
                     {
                         // Top-row digit keys D0 to D9 have codes 48 to 57, the same as '0' to '9',
-                        // and Space (32) equals ' ', so the cast matches the allowed set.
-                        result = isNumeric((char)e.KeyData);
+                        // and Space (32) equals ' ', so the cast matches the allowed set. The cast
+                        // would drop modifier bits, and Shift with a digit types a symbol, so a key
+                        // held with a modifier does not match.
+                        result = e.Modifiers == Keys.None && isNumeric((char)e.KeyData);
                     }
                     if (!result)
                     {

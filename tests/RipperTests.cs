@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using webSubmit;
@@ -78,6 +79,12 @@ public class RipperTests
                 Assert.Equal(site.Url("127.0.0.1", "/one.html"), Ui.Field<ToolStripTextBox>(form, "tlsUrl").Text);
                 ToolStripProgressBar progress = Ui.Field<ToolStripProgressBar>(form, "tlsProgressbar1");
                 Assert.True(progress.Visible && progress.Value == progress.Maximum);
+                MethodInfo report = typeof(WebBrowser).GetMethod("OnProgressChanged", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (long current in new long[] { -1, 150 })
+                {
+                    report.Invoke(Ui.Field<WebBrowser>(form, "webBrowser1"), new object[] { new WebBrowserProgressChangedEventArgs(current, 100) });
+                    Assert.Equal(100, progress.Value);
+                }
                 Go(form, site.Url("127.0.0.1", "/two.html"), "Two");
                 int hits = site.Hits;
                 Go(form, "", "Two");
@@ -85,6 +92,8 @@ public class RipperTests
                 Application.DoEvents();
                 Assert.Equal(hits, site.Hits);
                 Assert.Equal(site.Url("127.0.0.1", "/two.html"), Ui.Field<WebBrowser>(form, "webBrowser1").Url.ToString());
+                Go(form, "https://127.0.0.1:" + site.Port + "/", "");
+                Assert.Equal("https://127.0.0.1:" + site.Port + "/", Ui.Field<ToolStripTextBox>(form, "tlsUrl").Text);
             }
         });
     }
@@ -133,6 +142,8 @@ public class RipperTests
                 candidates.SelectedIndex = 0;
                 Ui.Click(form, "tlsForward");
                 Ui.WaitFor(() => Title(form) == "Three");
+                candidates.SelectedIndex = 1;
+                Ui.Click(form, "tlsForward");
             }
         });
     }
@@ -173,6 +184,8 @@ public class RipperTests
                     string[] counters = { "tlsTotPages", "tlsTotLinks", "tlsAccepted", "tlsReject" };
                     Assert.Equal(new[] { "4", "0", "1", "2" }, counters.Select(label => Ui.Field<ToolStripStatusLabel>(form, label).Text));
                     Assert.False(Ui.Field<bool>(form, "validating"));
+                    MethodInfo checkUnique = typeof(ripper).GetMethod("checkUnique", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Assert.True((bool)checkUnique.Invoke(form, new object[] { two.Replace("http://", "https://www.") }));
                 }
                 DataTable stored = Ui.Sql("select durl from dirs where durl like 'http://127.0.0.%' order by durl");
                 Assert.Equal(new[] { two, four }, stored.Rows.Cast<DataRow>().Select(row => row["durl"].ToString()));

@@ -57,7 +57,7 @@ namespace webSubmit
             chklstDirs.Items.Clear();
             if (tlsUrl.Text.Length != 0)
             {
-                if (tlsUrl.Text.Contains("http://"))
+                if (tlsUrl.Text.Contains("http://") || tlsUrl.Text.Contains("https://"))
                 {
                     webBrowser1.Navigate(tlsUrl.Text);
                 }
@@ -77,9 +77,13 @@ namespace webSubmit
         private void tlsForward_Click(object sender, EventArgs e)
         {
             // Steps to the candidate after the selected one rather than through browser history;
-            // with nothing selected, SelectedIndex is -1 and item 0 opens.
-            string url = chklstDirs.Items[chklstDirs.SelectedIndex + 1].ToString();
-            webBrowser1.Navigate(url); 
+            // with nothing selected, SelectedIndex is -1 and item 0 opens. After the last one
+            // nothing opens.
+            if (chklstDirs.SelectedIndex + 1 < chklstDirs.Items.Count)
+            {
+                string url = chklstDirs.Items[chklstDirs.SelectedIndex + 1].ToString();
+                webBrowser1.Navigate(url); 
+            }
         }
 
         private void tlsRefresh_Click(object sender, EventArgs e)
@@ -383,6 +387,7 @@ namespace webSubmit
                         else
                         {
                             tlsReject.Text = (Convert.ToInt32(tlsReject.Text) + 1).ToString();
+                            tlsTotLinks.Text = (Convert.ToInt32(tlsTotLinks.Text) - 1).ToString();
                         }
                     }
                     catch
@@ -400,10 +405,11 @@ namespace webSubmit
         {
             bool retVal = false;
             string furl = "";
+            url = url.Replace("https://", "");
             url = url.Replace("http://", "");
             url = url.Replace("www.", "");
             url = url.Trim(new char[] { '/' });
-            for (int i = 1; i < 5; i++)
+            for (int i = 1; i < 9; i++)
             {
                 switch (i)
                 {
@@ -418,6 +424,18 @@ namespace webSubmit
                         break;
                     case 4:
                         furl = "http://www." + url + "/";
+                        break;
+                    case 5:
+                        furl = "https://" + url;
+                        break;
+                    case 6:
+                        furl = "https://www." + url;
+                        break;
+                    case 7:
+                        furl = "https://" + url + "/";
+                        break;
+                    case 8:
+                        furl = "https://www." + url + "/";
                         break;
                 }
                 dbCommunication db = new dbCommunication();
@@ -447,10 +465,10 @@ namespace webSubmit
         private void webBrowser1_ProgressChanged(object sender, WebBrowserProgressChangedEventArgs e)
         {
             tlsProgressbar1.Visible = true;
-            // Maximum is set before Value because a progress bar throws when Value exceeds
-            // Maximum.
+            // Maximum is set before Value because a progress bar throws when Value is outside
+            // its range; CurrentProgress is -1 once the load completes, and may pass Maximum.
             tlsProgressbar1.Maximum = Convert.ToInt32(e.MaximumProgress);
-            tlsProgressbar1.Value = Convert.ToInt32(e.CurrentProgress);
+            tlsProgressbar1.Value = e.CurrentProgress < 0 ? tlsProgressbar1.Maximum : Math.Min(Convert.ToInt32(e.CurrentProgress), tlsProgressbar1.Maximum);
             Application.DoEvents();
         }
 

@@ -26,29 +26,13 @@ namespace WindowsFormsControlLibrary1
         protected bool isAlpha(char letter)
         {
             string alphabet = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz' ";
-            Boolean getResult = true;
-            if (alphabet.Contains(letter))
-            {
-                getResult = true;
-            }
-            else
-                getResult = false;
-
-            return getResult;
+            return alphabet.Contains(letter);
 
         }
         protected bool isNumeric(char number)
         {
             string num = "01234567890. ";
-            Boolean getResult = true;
-            if (num.Contains(number))
-            {
-                getResult = true;
-            }
-            else
-                getResult = false;
-
-            return getResult;
+            return num.Contains(number);
 
         }
         /// <summary>

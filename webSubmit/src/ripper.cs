@@ -174,23 +174,23 @@ namespace webSubmit
             // "free web directory, seo" matches web directory and returns true at once.
             foreach (HtmlElement mElement in mElements)
             {
-                if (mElement.GetAttribute("name").ToString() == "keywords")
+                if (mElement.GetAttribute("name") == "keywords")
                 {
-                    string rkwds = mElement.GetAttribute("content");
+                    string content = mElement.GetAttribute("content");
                     foreach (string term in terms)
                     {
-                        if (rkwds.Contains(term))
+                        if (content.Contains(term))
                         {
                             return true;
                         }
                     }
                 }
-                if (mElement.GetAttribute("name").ToString() == "description")
+                if (mElement.GetAttribute("name") == "description")
                 {
-                    string rkwds = mElement.GetAttribute("content");
+                    string content = mElement.GetAttribute("content");
                     foreach (string term in terms)
                     {
-                        if (rkwds.Contains(term))
+                        if (content.Contains(term))
                         {
                             return true;
                         }
@@ -292,7 +292,7 @@ namespace webSubmit
             }
             // When the document is not fully loaded, harvesting is skipped but spiderPages still
             // advances.
-            if (webBrowser1.ReadyState.ToString() == "Complete")
+            if (webBrowser1.ReadyState == WebBrowserReadyState.Complete)
             {
                 HtmlElementCollection dElements = webBrowser1.Document.GetElementsByTagName("a");
                 for (int i = 0; i < dElements.Count; i++)
@@ -380,7 +380,7 @@ namespace webSubmit
                             dbCommunication db = new dbCommunication();
                             // Stored with fixed dfln 'normal' and dcaptcha 1, using the escaped
                             // loaded URL.
-                            DataSet ds = db.returnedData("insert into dirs(durl, dfln, dcaptcha)values('" + MySqlHelper.EscapeString(webBrowser1.Url.ToString()) + "', 'normal', 1);");
+                            db.returnedData("insert into dirs(durl, dfln, dcaptcha)values('" + MySqlHelper.EscapeString(webBrowser1.Url.ToString()) + "', 'normal', 1);");
                             tlsAccepted.Text = (Convert.ToInt32(tlsAccepted.Text) + 1).ToString();
                             tlsTotLinks.Text = (Convert.ToInt32(tlsTotLinks.Text) - 1).ToString();
                         }

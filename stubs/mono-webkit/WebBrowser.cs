@@ -21,7 +21,7 @@ namespace Mono.WebKit
 {
     public class WebBrowser : IWebBrowser, INavigation
     {
-        internal static NotSupportedException None { get { return new NotSupportedException("not in this stand-in engine"); } }
+        internal static NotSupportedException Unsupported { get { return new NotSupportedException("not in this stand-in engine"); } }
 
         SynchronizationContext ui;
         Node document;
@@ -107,22 +107,22 @@ namespace Mono.WebKit
         public void Resize(int width, int height) { }
         public void Shutdown() { Stop(); }
 
-        public void ExecuteScript(string script) { throw None; }
-        public void Render(byte[] data) { throw None; }
-        public void Render(string html) { throw None; }
-        public void Render(string html, string uri, string contentType) { throw None; }
-        public bool Initialized { get { throw None; } }
-        public bool Offline { get { throw None; } set { throw None; } }
-        public IWindow Window { get { throw None; } }
-        public bool Forward() { throw None; }
-        public void Go(int index) { throw None; }
-        public void Go(int index, bool relative) { throw None; }
-        public void Go(string url, LoadFlags flags) { throw None; }
-        public void Home() { throw None; }
-        public void Reload() { throw None; }
-        public bool CanGoBack { get { throw None; } }
-        public bool CanGoForward { get { throw None; } }
-        public int HistoryCount { get { throw None; } }
+        public void ExecuteScript(string script) { throw Unsupported; }
+        public void Render(byte[] data) { throw Unsupported; }
+        public void Render(string html) { throw Unsupported; }
+        public void Render(string html, string uri, string contentType) { throw Unsupported; }
+        public bool Initialized { get { throw Unsupported; } }
+        public bool Offline { get { throw Unsupported; } set { throw Unsupported; } }
+        public IWindow Window { get { throw Unsupported; } }
+        public bool Forward() { throw Unsupported; }
+        public void Go(int index) { throw Unsupported; }
+        public void Go(int index, bool relative) { throw Unsupported; }
+        public void Go(string url, LoadFlags flags) { throw Unsupported; }
+        public void Home() { throw Unsupported; }
+        public void Reload() { throw Unsupported; }
+        public bool CanGoBack { get { throw Unsupported; } }
+        public bool CanGoForward { get { throw Unsupported; } }
+        public int HistoryCount { get { throw Unsupported; } }
     }
 
     /// <summary>
@@ -131,7 +131,7 @@ namespace Mono.WebKit
     /// </summary>
     class Node : IDocument, IElement
     {
-        static NotSupportedException None { get { return WebBrowser.None; } }
+        static NotSupportedException Unsupported { get { return WebBrowser.Unsupported; } }
 
         readonly HtmlNode node;
         readonly Node owner;
@@ -148,7 +148,7 @@ namespace Mono.WebKit
                 HtmlNode title = node.Descendants("title").FirstOrDefault();
                 return title == null ? "" : HtmlEntity.DeEntitize(title.InnerText).Trim();
             }
-            set { throw None; }
+            set { throw Unsupported; }
         }
 
         public IElementCollection GetElementsByTagName(string name)
@@ -174,8 +174,8 @@ namespace Mono.WebKit
 
         class Elements : ArrayList, IElementCollection
         {
-            IElement IElementCollection.this[int index] { get { throw None; } set { throw None; } }
-            INode INodeList.this[int index] { get { throw None; } set { throw None; } }
+            IElement IElementCollection.this[int index] { get { throw Unsupported; } set { throw Unsupported; } }
+            INode INodeList.this[int index] { get { throw Unsupported; } set { throw Unsupported; } }
         }
 
 #pragma warning disable 67
@@ -183,82 +183,82 @@ namespace Mono.WebKit
         public event EventHandler LoadStopped;
 #pragma warning restore 67
 
-        public INode AppendChild(INode child) { throw None; }
-        public IElement AppendChild(IElement child) { throw None; }
-        public void AttachEventHandler(string eventName, Delegate handler) { throw None; }
-        public void AttachEventHandler(string eventName, EventHandler handler) { throw None; }
-        public void DetachEventHandler(string eventName, Delegate handler) { throw None; }
-        public void DetachEventHandler(string eventName, EventHandler handler) { throw None; }
-        public void FireEvent(string eventName) { throw None; }
-        public INode InsertBefore(INode newChild, INode refChild) { throw None; }
-        public INode RemoveChild(INode child) { throw None; }
-        public INode ReplaceChild(INode newChild, INode oldChild) { throw None; }
-        public IntPtr AccessibleObject { get { throw None; } }
-        public IAttributeCollection Attributes { get { throw None; } }
-        public INodeList ChildNodes { get { throw None; } }
-        public INode FirstChild { get { throw None; } }
-        public INode LastChild { get { throw None; } }
-        public string LocalName { get { throw None; } }
-        public INode Next { get { throw None; } }
-        public INode Parent { get { throw None; } }
-        public INode Previous { get { throw None; } }
-        public NodeType Type { get { throw None; } }
-        public string Value { get { throw None; } set { throw None; } }
+        public INode AppendChild(INode child) { throw Unsupported; }
+        public IElement AppendChild(IElement child) { throw Unsupported; }
+        public void AttachEventHandler(string eventName, Delegate handler) { throw Unsupported; }
+        public void AttachEventHandler(string eventName, EventHandler handler) { throw Unsupported; }
+        public void DetachEventHandler(string eventName, Delegate handler) { throw Unsupported; }
+        public void DetachEventHandler(string eventName, EventHandler handler) { throw Unsupported; }
+        public void FireEvent(string eventName) { throw Unsupported; }
+        public INode InsertBefore(INode newChild, INode refChild) { throw Unsupported; }
+        public INode RemoveChild(INode child) { throw Unsupported; }
+        public INode ReplaceChild(INode newChild, INode oldChild) { throw Unsupported; }
+        public IntPtr AccessibleObject { get { throw Unsupported; } }
+        public IAttributeCollection Attributes { get { throw Unsupported; } }
+        public INodeList ChildNodes { get { throw Unsupported; } }
+        public INode FirstChild { get { throw Unsupported; } }
+        public INode LastChild { get { throw Unsupported; } }
+        public string LocalName { get { throw Unsupported; } }
+        public INode Next { get { throw Unsupported; } }
+        public INode Parent { get { throw Unsupported; } }
+        public INode Previous { get { throw Unsupported; } }
+        public NodeType Type { get { throw Unsupported; } }
+        public string Value { get { throw Unsupported; } set { throw Unsupported; } }
 
-        public IAttribute CreateAttribute(string name) { throw None; }
-        public IElement CreateElement(string tagName) { throw None; }
-        public IElement GetElement(int x, int y) { throw None; }
-        public IElement GetElementById(string id) { throw None; }
-        public string InvokeScript(string script) { throw None; }
-        public void Write(string text) { throw None; }
-        public IElement Active { get { throw None; } }
-        public string ActiveLinkColor { get { throw None; } set { throw None; } }
-        public IElementCollection Anchors { get { throw None; } }
-        public IElementCollection Applets { get { throw None; } }
-        public string BackColor { get { throw None; } set { throw None; } }
-        public string Background { get { throw None; } set { throw None; } }
-        public IElement Body { get { throw None; } }
-        public string Charset { get { throw None; } set { throw None; } }
-        public string Cookie { get { throw None; } set { throw None; } }
-        public IDocumentType DocType { get { throw None; } }
-        public IElement DocumentElement { get { throw None; } }
-        public string Domain { get { throw None; } }
-        public string ForeColor { get { throw None; } set { throw None; } }
-        public IElementCollection Forms { get { throw None; } }
-        public IElementCollection Images { get { throw None; } }
-        public IDOMImplementation Implementation { get { throw None; } }
-        public string LinkColor { get { throw None; } set { throw None; } }
-        public IElementCollection Links { get { throw None; } }
-        public IStylesheetList Stylesheets { get { throw None; } }
-        public string VisitedLinkColor { get { throw None; } set { throw None; } }
-        public IWindow Window { get { throw None; } }
+        public IAttribute CreateAttribute(string name) { throw Unsupported; }
+        public IElement CreateElement(string tagName) { throw Unsupported; }
+        public IElement GetElement(int x, int y) { throw Unsupported; }
+        public IElement GetElementById(string id) { throw Unsupported; }
+        public string InvokeScript(string script) { throw Unsupported; }
+        public void Write(string text) { throw Unsupported; }
+        public IElement Active { get { throw Unsupported; } }
+        public string ActiveLinkColor { get { throw Unsupported; } set { throw Unsupported; } }
+        public IElementCollection Anchors { get { throw Unsupported; } }
+        public IElementCollection Applets { get { throw Unsupported; } }
+        public string BackColor { get { throw Unsupported; } set { throw Unsupported; } }
+        public string Background { get { throw Unsupported; } set { throw Unsupported; } }
+        public IElement Body { get { throw Unsupported; } }
+        public string Charset { get { throw Unsupported; } set { throw Unsupported; } }
+        public string Cookie { get { throw Unsupported; } set { throw Unsupported; } }
+        public IDocumentType DocType { get { throw Unsupported; } }
+        public IElement DocumentElement { get { throw Unsupported; } }
+        public string Domain { get { throw Unsupported; } }
+        public string ForeColor { get { throw Unsupported; } set { throw Unsupported; } }
+        public IElementCollection Forms { get { throw Unsupported; } }
+        public IElementCollection Images { get { throw Unsupported; } }
+        public IDOMImplementation Implementation { get { throw Unsupported; } }
+        public string LinkColor { get { throw Unsupported; } set { throw Unsupported; } }
+        public IElementCollection Links { get { throw Unsupported; } }
+        public IStylesheetList Stylesheets { get { throw Unsupported; } }
+        public string VisitedLinkColor { get { throw Unsupported; } set { throw Unsupported; } }
+        public IWindow Window { get { throw Unsupported; } }
 
-        public void Blur() { throw None; }
-        public void Focus() { throw None; }
-        public bool HasAttribute(string name) { throw None; }
-        public void ScrollIntoView(bool alignWithTop) { throw None; }
-        public void SetAttribute(string name, string value) { throw None; }
-        public IElementCollection All { get { throw None; } }
-        public IElementCollection Children { get { throw None; } }
-        public int ClientHeight { get { throw None; } }
-        public int ClientWidth { get { throw None; } }
-        public System.IO.Stream ContentStream { get { throw None; } }
-        public bool Disabled { get { throw None; } set { throw None; } }
-        public string InnerHTML { get { throw None; } set { throw None; } }
-        public string InnerText { get { throw None; } set { throw None; } }
-        public int OffsetHeight { get { throw None; } }
-        public int OffsetLeft { get { throw None; } }
-        public IElement OffsetParent { get { throw None; } }
-        public int OffsetTop { get { throw None; } }
-        public int OffsetWidth { get { throw None; } }
-        public string OuterHTML { get { throw None; } set { throw None; } }
-        public string OuterText { get { throw None; } set { throw None; } }
-        public int ScrollHeight { get { throw None; } }
-        public int ScrollLeft { get { throw None; } set { throw None; } }
-        public int ScrollTop { get { throw None; } set { throw None; } }
-        public int ScrollWidth { get { throw None; } }
-        public string Style { get { throw None; } set { throw None; } }
-        public int TabIndex { get { throw None; } set { throw None; } }
-        public string TagName { get { throw None; } }
+        public void Blur() { throw Unsupported; }
+        public void Focus() { throw Unsupported; }
+        public bool HasAttribute(string name) { throw Unsupported; }
+        public void ScrollIntoView(bool alignWithTop) { throw Unsupported; }
+        public void SetAttribute(string name, string value) { throw Unsupported; }
+        public IElementCollection All { get { throw Unsupported; } }
+        public IElementCollection Children { get { throw Unsupported; } }
+        public int ClientHeight { get { throw Unsupported; } }
+        public int ClientWidth { get { throw Unsupported; } }
+        public System.IO.Stream ContentStream { get { throw Unsupported; } }
+        public bool Disabled { get { throw Unsupported; } set { throw Unsupported; } }
+        public string InnerHTML { get { throw Unsupported; } set { throw Unsupported; } }
+        public string InnerText { get { throw Unsupported; } set { throw Unsupported; } }
+        public int OffsetHeight { get { throw Unsupported; } }
+        public int OffsetLeft { get { throw Unsupported; } }
+        public IElement OffsetParent { get { throw Unsupported; } }
+        public int OffsetTop { get { throw Unsupported; } }
+        public int OffsetWidth { get { throw Unsupported; } }
+        public string OuterHTML { get { throw Unsupported; } set { throw Unsupported; } }
+        public string OuterText { get { throw Unsupported; } set { throw Unsupported; } }
+        public int ScrollHeight { get { throw Unsupported; } }
+        public int ScrollLeft { get { throw Unsupported; } set { throw Unsupported; } }
+        public int ScrollTop { get { throw Unsupported; } set { throw Unsupported; } }
+        public int ScrollWidth { get { throw Unsupported; } }
+        public string Style { get { throw Unsupported; } set { throw Unsupported; } }
+        public int TabIndex { get { throw Unsupported; } set { throw Unsupported; } }
+        public string TagName { get { throw Unsupported; } }
     }
 }
